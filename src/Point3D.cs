@@ -31,11 +31,11 @@ namespace Spatial.Geometry {
         }
 
         /// <summary>
-        /// Rotates counterclockwise about the origin in the XY plane; the result's Z stays 0 rather
-        /// than copying this point's Z. Example: (1,0) at 90 degrees gives about (0,1).
+        /// Rotates counterclockwise about the origin in the XY plane; the result keeps this point's
+        /// Z. Example: (1,0) at 90 degrees gives about (0,1).
         /// </summary>
         public IPoint RotateIn2d(double angleInDegrees) {
-            var result = new Point3D();
+            var result = new Point3D(this);
             var angleInRadians = Math.PI/180.0*angleInDegrees;
 
             result.X = X*Math.Cos(angleInRadians) - Y*Math.Sin(angleInRadians);

@@ -19,7 +19,7 @@ namespace Spatial.Geometry.Tests {
         }
 
         [Fact]
-        public void RotateIn2dTurnsCounterclockwiseIntoANewPoint() {
+        public void RotateIn2dTurnsCounterclockwiseIntoANewPointKeepingZ() {
             var point = new Point3D { X = 1, Y = 0, Z = 5 };
 
             var rotated = point.RotateIn2d(90);
@@ -27,6 +27,7 @@ namespace Spatial.Geometry.Tests {
             Assert.NotSame(point, rotated);
             Assert.Equal(0, rotated.X, 9);
             Assert.Equal(1, rotated.Y, 9);
+            Assert.Equal(5, rotated.Z);
             Assert.Equal(new[] { 1.0, 0.0, 5.0 }, new[] { point.X, point.Y, point.Z });
         }
 
